@@ -433,6 +433,10 @@ public class GameManager : MonoBehaviour
 			}
 		} 
 
+		// Time up starts the fail screen, as in NewGameMangerScript; LevelFail's flags make only the
+		// first call count.
+		if (TimeManager.guiTime <= 0)
+			LevelFail();
 		//JOB DONE
 		if (SalesFinihed >= TargetSale && LevelCompleted==false) 
 		{			
