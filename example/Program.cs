@@ -46,25 +46,26 @@ public static class Program
 	}
 
 	/// <summary>Presses one frame and releases the next, at the centre of an active GUITexture.</summary>
-	public static void Tap(string name)
+	public static bool Tap(string name)
 	{
 		GameObject o = GameObject.Find(name);
 		if (o == null || o.guiTexture == null)
 		{
 			Console.WriteLine("? no active GUITexture " + name);
-			return;
+			return false;
 		}
 		Rect r = o.guiTexture.GetScreenRect();
 		Vector2 centre = new Vector2(r.x + r.width / 2, r.y + r.height / 2);
 		if (!new Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height).Contains(centre))
 		{
 			Console.WriteLine("? " + name + " is off the screen");
-			return;
+			return false;
 		}
 		UnityHost.Press(centre);
 		UnityHost.Frame();
 		UnityHost.Release();
 		UnityHost.Frame();
+		return true;
 	}
 
 	static void Screen()

@@ -166,6 +166,8 @@ public static class Scenes
 		Texts(complete, "salesText .45 .475; CoinsText .45 .4");
 		manager.LCStars = Enumerable.Range(1, 3).Select(i => Textures(complete, "LCStars" + i + " .5 -1 300 90")).ToArray();
 		manager.LCWordings = Enumerable.Range(1, 3).Select(i => Textures(complete, "LCWordings" + i + " .5 -1 300 60")).ToArray();
+		foreach (GUITexture mark in manager.LCStars.Concat(manager.LCWordings))
+			mark.gameObject.SetActive(false);
 		Textures(fail, "LFBG .5 -1 1280 800; LFHomeBtn .5 -1 90 90; LFRetryBtn .5 -1 180 80; LFRadialShine .5 -1 400 400;"
 			+ "LFTimeUP .5 -1 300 80; LFPinkClock .5 -1 80 80; LFnoofSales .5 -1 200 50; LFCoinsEarned .5 -1 200 50;"
 			+ "LFCSpecialSparcles .5 -1 100 100; LFBasicCoin .5 -1 60 60");
