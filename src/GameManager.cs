@@ -351,8 +351,7 @@ public class GameManager : MonoBehaviour
 			}
 			if (PSettings.GetScreenRect().Contains(Input.mousePosition) && PParent.activeInHierarchy)
 			{
-				// This is the only scene change from the pause panel that leaves timeScale
-				// unchanged.
+				Time.timeScale=1f;
 				Application.LoadLevel("Settings");
 			}
 			if (LCStore.GetScreenRect().Contains(Input.mousePosition) && LCParent.activeInHierarchy)

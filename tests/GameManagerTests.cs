@@ -43,6 +43,9 @@ public class GameManagerTests
 		Pause();
 		Play.Tap("PSettings");
 		Assert.Equal("Settings", Play.Scene);
+		UnityHost.Run(2f);
+		Play.Tap("Home");
+		Assert.Equal("Menu", Play.Scene);
 		Open("Level2");
 		Pause();
 		Play.Tap("PHome");
