@@ -16,7 +16,13 @@ public static class Program
 	public static void Main(string[] args)
 	{
 		Scenes.Register(args.Contains("--gamemanager"));
-		UnityHost.Open(args.FirstOrDefault(a => !a.StartsWith("--")) ?? "Menu");
+		string first = args.FirstOrDefault(a => !a.StartsWith("--")) ?? "Menu";
+		if (!UnityHost.Scenes.ContainsKey(first))
+		{
+			Console.WriteLine("? no scene " + first + "; scenes: " + string.Join(", ", UnityHost.Scenes.Keys));
+			return;
+		}
+		UnityHost.Open(first);
 		Console.WriteLine("scene: " + Application.loadedLevelName);
 		string line;
 		while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
@@ -86,8 +92,10 @@ public static class Program
 	/// (static ones through any instance).</summary>
 	static object Member(string[] w, string value)
 	{
-		GameObject o = UnityHost.SceneObjects.OrderBy(g => !g.activeInHierarchy).First(g => g.name == w[1]);
-		Component c = o.GetComponent(w[2]);
+		GameObject o = UnityHost.SceneObjects.OrderBy(g => !g.activeInHierarchy).FirstOrDefault(g => g.name == w[1]);
+		Component c = o == null ? null : o.GetComponent(w[2]);
+		if (c == null)
+			throw new ArgumentException("no object " + w[1] + " with a " + w[2]);
 		const BindingFlags any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.FlattenHierarchy;
 		FieldInfo field = c.GetType().GetField(w[3], any);
 		PropertyInfo property = field == null ? c.GetType().GetProperty(w[3], any) : null;
