@@ -53,9 +53,8 @@ public class LevelSelection : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("TotalUnlockedlevels",1);
 		}
-		// Assumes the stored unlock count never exceeds the length of LevelLock or Level; a larger
-		// count indexes past the arrays.
-		for(int i=0;i<PlayerPrefs.GetInt("TotalUnlockedlevels");i++)
+		// Clearing level 15 raises the unlock count to 16, so it is capped at the 15 buttons.
+		for(int i=0;i<Mathf.Min(PlayerPrefs.GetInt("TotalUnlockedlevels"),15);i++)
 		{
 			LevelLock[i].enabled = false ;
 			if(LevelLock[i].enabled)
@@ -83,7 +82,7 @@ public class LevelSelection : MonoBehaviour
 		{
 		// Only the first TotalUnlockedlevels buttons start a level; the selected number is passed
 		// on through Loading.LevelToGo and the "Level" pref.
-		for(int i=0;i<PlayerPrefs.GetInt("TotalUnlockedlevels");i++)
+		for(int i=0;i<Mathf.Min(PlayerPrefs.GetInt("TotalUnlockedlevels"),15);i++)
 		{
 			if(Level[i].GetScreenRect().Contains(Input.mousePosition))
 			{
@@ -106,7 +105,7 @@ public class LevelSelection : MonoBehaviour
 		}
 			if(HomeBtn.GetScreenRect().Contains(Input.mousePosition))
 			{
-				Application.LoadLevel("menu");
+				Application.LoadLevel("Menu");
 			}
 		}
 	}

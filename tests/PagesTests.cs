@@ -186,4 +186,31 @@ public class PagesTests
 		UnityHost.Frame();
 		Assert.Equal("Menu", Play.Scene);
 	}
+
+	[Fact]
+	public void LevelSelectStillSlidesInAndOpensLevelFifteenOnceAllLevelsAreCleared()
+	{
+		Play.Reset();
+		PlayerPrefs.SetInt("TotalUnlockedlevels", 15);
+		UnityHost.Open("Level15");
+		UnityHost.Frame();
+		NewGameMangerScript manager = Play.Get<NewGameMangerScript>("GameManager");
+		manager.SalesFinihed = manager.TargetSale;
+		UnityHost.Run(3f);
+		Assert.Equal(16, PlayerPrefs.GetInt("TotalUnlockedlevels"));
+		Play.Tap("LCContinueBtn");
+		UnityHost.Run(2f);
+		Assert.Equal("VehicleSel", Play.Scene);
+		Play.Tap("Level15");
+		UnityHost.Frame();
+		Assert.Equal("Level15", Loading.LevelToGo);
+		UnityHost.Run(1.1f);
+		Assert.Equal("Level15", Play.Scene);
+		UnityHost.Open("VehicleSel");
+		UnityHost.Run(2f);
+		Play.Tap("HomeBtn");
+		UnityHost.Frame();
+		Assert.Equal("Menu", Play.Scene);
+		Assert.DoesNotContain(UnityHost.Log, l => l.Contains("Exception"));
+	}
 }
