@@ -1447,7 +1447,7 @@ public class NewGameMangerScript : MonoBehaviour {
 			}
 			break;
 		case 15:
-			if(TimeManager.guiTime <= 200 && TimeManager.guiTime >=205)
+			if(TimeManager.guiTime <= 245 && TimeManager.guiTime >=205)
 			{
 				LCStars[0].gameObject.SetActive(true);
 				LCWordings[0].gameObject.SetActive(true);

@@ -179,6 +179,7 @@ public class LevelTests
 	[InlineData(2, 42f, 0)]
 	[InlineData(2, 37f, 1)]
 	[InlineData(2, 39.5f, 2)]
+	[InlineData(15, 210f, 0)]
 	[InlineData(1, 5f, 0)]
 	[InlineData(16, 5f, 0)]
 	public void StarsFollowTheTimeLeftInTheLevelsBands(int level, float timeLeft, int star)
