@@ -79,7 +79,7 @@ public static class Scenes
 		LevelSelection selection = Obj("LevelSelection", null).AddComponent<LevelSelection>();
 		Textures(selection.gameObject, "BG .5 -.5 1280 800; title .5 1.3 500 100; HomeBtn .06 1.2 80 80");
 		selection.Level = Enumerable.Range(1, 15).Select(i => Textures(selection.gameObject, "Level" + i + " -.5 .5 120 100")).ToArray();
-		selection.LevelLock = Enumerable.Range(1, 15).Select(i => Textures(selection.gameObject, "LevelLock" + i + " -.5 .5 50 60")).ToArray();
+		selection.LevelLock = Enumerable.Range(2, 14).Select(i => Textures(selection.gameObject, "LevelLock" + i + " -.5 .5 50 60")).ToArray();
 		selection.stars = new GUITexture[0];
 		Bind(selection);
 	}

@@ -54,10 +54,11 @@ public class LevelSelection : MonoBehaviour
 			PlayerPrefs.SetInt("TotalUnlockedlevels",1);
 		}
 		// Clearing level 15 raises the unlock count to 16, so it is capped at the 15 buttons.
+		// Level 1 has no lock, so the lock on Level[i] is LevelLock[i-1].
 		for(int i=0;i<Mathf.Min(PlayerPrefs.GetInt("TotalUnlockedlevels"),15);i++)
 		{
-			LevelLock[i].enabled = false ;
-			if(LevelLock[i].enabled)
+			if(i>0) LevelLock[i-1].enabled = false ;
+			if(i>0 && LevelLock[i-1].enabled)
 				{
 				// Color takes components in the 0..1 range, so 81 and 128 clamp to full brightness
 				// when drawn.

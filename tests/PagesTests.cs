@@ -170,7 +170,7 @@ public class PagesTests
 		Play.Open("VehicleSel");
 		UnityHost.Run(2f);
 		Assert.Equal(1, PlayerPrefs.GetInt("TotalUnlockedlevels"));
-		Assert.False(Play.Get<GUITexture>("LevelLock1").enabled);
+		Assert.True(Play.Get<GUITexture>("LevelLock2").enabled);
 		Play.Tap("Level2");
 		UnityHost.Frame();
 		Assert.Equal(1, Play.Count("store"));
@@ -208,6 +208,7 @@ public class PagesTests
 		Assert.Equal("Level15", Play.Scene);
 		UnityHost.Open("VehicleSel");
 		UnityHost.Run(2f);
+		Assert.False(Play.Get<GUITexture>("LevelLock15").enabled);
 		Play.Tap("HomeBtn");
 		UnityHost.Frame();
 		Assert.Equal("Menu", Play.Scene);
