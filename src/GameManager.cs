@@ -323,6 +323,8 @@ public class GameManager : MonoBehaviour
 			}
 			if (PResume.GetScreenRect().Contains(Input.mousePosition) && PParent.activeInHierarchy)
 			{
+				// A resume within the 0.9 s slide also drops the freeze still due.
+				CancelInvoke("CallThePause");
 				Time.timeScale=1f;
 				inGameHUD.SetActive(true);
 				// Resume slides the buttons back off the bottom edge to the positions set in

@@ -499,7 +499,8 @@ public class NewGameMangerScript : MonoBehaviour {
 			for(int i=0;i<MobileButtons.Length;i++){MobileButtons[i].gameObject.SetActive(true);}
 			
 			// Time is restored before the slide-out tweens, because iTween would not advance while
-			// timeScale is 0.
+			// timeScale is 0. A close within the 0.9 s slide also drops the freeze still due.
+			CancelInvoke("CallThePause");
 			Time.timeScale = 1;
 			Ingame.SetActive(true);
 				

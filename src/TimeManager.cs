@@ -31,6 +31,7 @@ public class TimeManager : MonoBehaviour
     GUIStyle myStyle = new GUIStyle();
     public static float guiTime;
     bool timerfalse = false;
+    bool oneMinuteTold;
 
     // Use this for initialization
     void Start()
@@ -151,16 +152,18 @@ public class TimeManager : MonoBehaviour
 
 
 
-            // OnGUI can run several times per frame, once per GUI event, so the countdown speed
-            // depends on how many events arrive.
-            guiTime -= Time.deltaTime/2;
+            // OnGUI runs once per GUI event, several times a frame, so the countdown steps only on
+            // the frame's one repaint.
+            if (Event.current.type == EventType.Repaint)
+                guiTime -= Time.deltaTime;
            
             // countDownSeconds is 0, so restSeconds is -guiTime; the Abs calls below turn the
             // display positive again.
             restSeconds = countDownSeconds - guiTime;
-            // An exact float match for 60 seldom happens, so this message may never print.
-            if(restSeconds == 60)
+            // Told once, when a minute or less is left.
+            if(restSeconds >= -60 && !oneMinuteTold)
             {
+                oneMinuteTold = true;
                 print("One Minute Left");
             }
             roundedRestSeconds = Mathf.CeilToInt(restSeconds);

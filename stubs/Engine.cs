@@ -163,6 +163,8 @@ namespace UnityEngine
 
 		public void Invoke(string methodName, float time) { UnityHost.Schedule(this, methodName, time, -1); }
 
+		public void CancelInvoke(string methodName) { UnityHost.Unschedule(this, methodName); }
+
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
 		{
 			UnityHost.Schedule(this, methodName, time, repeatRate);
@@ -298,11 +300,19 @@ namespace UnityEngine
 				Each("FixedUpdate");
 			Each("Update");
 			RunInvokes();
-			for (int guiEvent = 0; guiEvent < 2; guiEvent++)
+			// A touch that begins or ends adds its own layout and mouse event before the frame's
+			// layout and repaint.
+			List<EventType> guiEvents = new List<EventType>();
+			if (held != heldLastFrame)
+				guiEvents.AddRange(new[] { EventType.Layout, held ? EventType.MouseDown : EventType.MouseUp });
+			guiEvents.AddRange(new[] { EventType.Layout, EventType.Repaint });
+			foreach (EventType type in guiEvents)
 			{
+				Event.current = new Event { type = type };
 				Drawn.Clear();
 				Each("OnGUI");
 			}
+			Event.current = null;
 			foreach (KeyValuePair<Object, double> d in destroys.ToArray())
 				if (d.Value <= time + 1e-6)
 				{
@@ -398,6 +408,11 @@ namespace UnityEngine
 		internal static void Schedule(MonoBehaviour target, string method, float delay, float rate)
 		{
 			invokes.Add(new Invocation { target = target, method = method, due = time + delay, rate = rate });
+		}
+
+		internal static void Unschedule(MonoBehaviour target, string method)
+		{
+			invokes.RemoveAll(i => i.target == target && i.method == method);
 		}
 
 		static bool Live(MonoBehaviour mb) { return mb && mb.enabled && mb.gameObject.activeInHierarchy; }

@@ -117,6 +117,15 @@ namespace UnityEngine
 		public GUIStyle label = new GUIStyle();
 	}
 
+	public enum EventType { MouseDown = 0, MouseUp = 1, Repaint = 7, Layout = 8 }
+
+	/// <summary>The GUI event that the running OnGUI call handles; null outside OnGUI.</summary>
+	public class Event
+	{
+		public static Event current;
+		public EventType type;
+	}
+
 	public static class GUI
 	{
 		public static GUISkin skin;

@@ -34,6 +34,11 @@ public class GameManagerTests
 		Assert.True(Play.Obj("inGame").activeSelf);
 		UnityHost.Run(0.2f);
 		Assert.Equal(-0.4f, Play.Obj("PHome").transform.position.y, 3);
+		Play.Tap("PauseHUD");
+		UnityHost.Run(0.3f);
+		Play.Tap("PResume");
+		UnityHost.Run(1f);
+		Assert.Equal(1f, Time.timeScale);
 		Pause();
 		GameObject before = Play.Obj("tricycle_brub_modified");
 		Play.Tap("PRestart");

@@ -106,6 +106,11 @@ public class LevelTests
 		Assert.True(Play.Obj("LeftBtn").activeSelf);
 		UnityHost.Run(0.5f);
 		Play.Tap("PauseBtn");
+		UnityHost.Run(0.3f);
+		Play.Tap("PCloseBtn");
+		UnityHost.Run(1f);
+		Assert.Equal(1f, Time.timeScale);
+		Play.Tap("PauseBtn");
 		UnityHost.Run(1f);
 		GameObject before = Play.Obj("GameManager");
 		Play.Tap("PRetryBtn");
@@ -203,6 +208,11 @@ public class LevelTests
 		Play.Open(scene);
 		UnityHost.Frame();
 		Assert.Equal(limit - UnityHost.FrameStep, TimeManager.guiTime, 3);
+		UnityHost.Press(new Vector2(640, 400));
+		UnityHost.Frame();
+		UnityHost.Release();
+		UnityHost.Frame();
+		Assert.Equal(limit - 3 * UnityHost.FrameStep, TimeManager.guiTime, 3);
 		TimeManager.guiTime = 75.52f;
 		UnityHost.Frame();
 		Assert.Equal("01:15", Play.Get<GUIText>("TimerText").text);
