@@ -42,7 +42,7 @@ public class Deliver : MonoBehaviour
 
       private void Update()
     {
-        if (Vector3.Distance(transform.position, Player.transform.position) < 25 && Delivered == false && Customer.animation.IsPlaying("Reject") == false && Delivered == false && Customer.animation.IsPlaying("CycleHit") == false)
+        if (Vector3.Distance(transform.position, Player.transform.position) < 25 && Delivered == false && Customer.animation.IsPlaying("Reject") == false && Customer.animation.IsPlaying("CycleHit") == false)
         {
             //CallAppreciation//
             Customer.animation.Play("Call");
@@ -55,7 +55,7 @@ public class Deliver : MonoBehaviour
         // stop.
         if (Delivered == true && TriggerDelivery == true && Customer.animation.IsPlaying("CycleHit") == false)
         {
-            Invoke("ImDone", (float)0.60);
+            Invoke("ImDone", 0.60f);
             Customer.animation.Play("Appreciate");
             TriggerDelivery = false;
         }
@@ -63,13 +63,13 @@ public class Deliver : MonoBehaviour
 
     private void ImDone()
     {
-        GameObject CanSample = (GameObject)Resources.Load("CoinPart") as GameObject;
-        GameObject c = Instantiate(CanSample, Customer.transform.position, Customer.transform.rotation) as GameObject;
-        AudioClip SoundClip = (AudioClip)Resources.Load("COINS") as AudioClip;
+        GameObject CoinPrefab = Resources.Load("CoinPart") as GameObject;
+        GameObject Coins = Instantiate(CoinPrefab, Customer.transform.position, Customer.transform.rotation) as GameObject;
+        AudioClip SoundClip = Resources.Load("COINS") as AudioClip;
     AudioSource.PlayClipAtPoint (SoundClip, GameObject.FindWithTag ("MainCamera").transform.position);
         // The coin effect is destroyed separately because deactivating this stop does not remove
         // an instantiated object.
-        Destroy(c, 0.5f);
+        Destroy(Coins, 0.5f);
         gameObject.SetActive(false);
     }
 

@@ -41,17 +41,17 @@ public class DrawLineToNext : MonoBehaviour
                 // name.
                 index++;
                 string nextName = prefix + "_" + index;
-                Transform la = this.gameObject.transform.parent.FindChild(nextName);
-                if (la != null)
+                Transform next = this.gameObject.transform.parent.FindChild(nextName);
+                if (next != null)
                 {
                     if (show)
                     {
                         // This writes the shared material, so every renderer using it changes
                         // colour.
-                        la.renderer.sharedMaterial.color = this.renderer.sharedMaterial.color;
-                        Debug.DrawLine(this.transform.position, la.position, color);
+                        next.renderer.sharedMaterial.color = this.renderer.sharedMaterial.color;
+                        Debug.DrawLine(this.transform.position, next.position, color);
                     }
-                    DrawLineToNext drawLine = la.gameObject.GetComponent<DrawLineToNext>();
+                    DrawLineToNext drawLine = next.gameObject.GetComponent<DrawLineToNext>();
                     if (drawLine != null)
                     {
                         // Hands the flag down the chain each gizmo pass, so setting show on one
