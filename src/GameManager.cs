@@ -66,7 +66,7 @@ public class GameManager : MonoBehaviour
 	public GUIText LCTotalSales;
 	public GUIText LFMoney;
 	public GUIText LFTotalSales;
-	//REND ERER FOR MATERIAL
+	//RENDERER FOR MATERIAL
 	public Renderer JackDress;
 	public Renderer JackCap;
 	public Renderer CycleTex;
@@ -78,7 +78,7 @@ public class GameManager : MonoBehaviour
 	//LEVEL COMPLETE MUSIC AND BACKGROUND
 	public AudioClip LCAudio;
 	public AudioSource BgSource;
-	//////ALPHA FOT ALERT TEXT
+	//////ALPHA FOR ALERT TEXT
 	private bool increment;
 	private float alpha;
 	//////////////////////////////////////
@@ -126,10 +126,10 @@ public class GameManager : MonoBehaviour
 		}
 		GuiTextureSizer(TimerBG,168f,56f);
 		GuiTextureSizer(DollerBG,144f,76f);
-		inGameHUD = GameObject.Find ("inGame").gameObject;
+		inGameHUD = GameObject.Find ("inGame");
 		FreezNow = GameObject.Find ("FreezNow").guiTexture;
 		CoolingDown = GameObject.Find ("CoolingDown").guiTexture;
-		PParent = GameObject.Find ("PParent").gameObject;
+		PParent = GameObject.Find ("PParent");
 		PBG = GameObject.Find ("PBG").guiTexture;
 		PHome = GameObject.Find ("PHome").guiTexture;
 		PHome.transform.position=new Vector3(0.43f,-0.40f,-205.6f);
@@ -151,7 +151,7 @@ public class GameManager : MonoBehaviour
 		GuiTextureSizer(PMgames,218f,84f);
 		GuiTextureSizer (PSound, 218f, 84f);
 
-		LCParent = GameObject.Find ("LCParent").gameObject;
+		LCParent = GameObject.Find ("LCParent");
 		LCNext = GameObject.Find ("LCNext").guiTexture;
 		LCNext.transform.position=new Vector3(0.43f,-0.51f,-202.6f);
 		LCFb=GameObject.Find ("LCFb").guiTexture;
@@ -177,7 +177,7 @@ public class GameManager : MonoBehaviour
 		LCMoney = GameObject.Find ("LCMoney").guiText;
 		LCTotalSales = GameObject.Find ("LCTotalSales").guiText;
 		GuiTextureSizer(LCNext,192f,80f);
-		GuiTextureSizer(LCBG,1280f,800f );
+		GuiTextureSizer(LCBG,buildTexPageWidth,buildTexPageHeight);
 		GuiTextureSizer(LCHome,82f,87f);
 		GuiTextureSizer(LCStore,82f,87f);
 		GuiTextureSizer(LCmGames,82f,87f);
@@ -188,7 +188,7 @@ public class GameManager : MonoBehaviour
 		GuiTextureSizer(LCFMsg,82f,87f);
 		GuiTextureSizer(LCTwtr,82f,87f);
 
-		LFParent = GameObject.Find ("LFParent").gameObject;
+		LFParent = GameObject.Find ("LFParent");
 		LFRetry = GameObject.Find ("LFRetry").guiTexture;
 		LFRetry.transform.position=new Vector3(0.4f,-0.40f,-205.6f);
 		LFBG = GameObject.Find ("LFBG").guiTexture;
@@ -207,7 +207,7 @@ public class GameManager : MonoBehaviour
 		LFTotalSales = GameObject.Find ("LFTotalSales").guiText;
 
 		GuiTextureSizer(LFRetry,252f,108f);
-		GuiTextureSizer(LFBG,1280f,800f );
+		GuiTextureSizer(LFBG,buildTexPageWidth,buildTexPageHeight);
 		GuiTextureSizer(LFHome,82f,87f);
 		GuiTextureSizer(LFStore,64f,64f);
 		GuiTextureSizer(LFmGames,82f,87f);
@@ -220,7 +220,7 @@ public class GameManager : MonoBehaviour
 
 		PauseHUD = GameObject.Find ("PauseHUD").guiTexture;
 		GuiTextureSizer(PauseHUD,72f,76f);
-		PauseHUD.transform.position=(new Vector2(0.93f,0.87f));
+		PauseHUD.transform.position=new Vector2(0.93f,0.87f);
 
 		CoolBar = GameObject.Find ("CoolBar").guiTexture;
 		CoolBarFrame = GameObject.Find ("CoolBarFrame").guiTexture;
@@ -251,7 +251,7 @@ public class GameManager : MonoBehaviour
 		GuiTextureSizer(CoolBar,360f,68f);
 		// The full bar width is read only after the bar is resized for this screen, so Update's
 		// percentage is taken from the scaled width.
-		ColdBarMaxWidth=(CoolBar.pixelInset.width);
+		ColdBarMaxWidth=CoolBar.pixelInset.width;
 		GuiTextureSizer(CoolBarFrame,416f,68f);
 		GuiTextureSizer(FreezNow,568f,52f);
 		GuiTextureSizer(CoolingDown,412.8f,89.6f);
@@ -272,18 +272,18 @@ public class GameManager : MonoBehaviour
 		if (CurrentLevel == 1) {
 			HelpBG = GameObject.Find("Help").guiTexture;
 			StartBtn = GameObject.Find("Start").guiTexture;
-			GuiTextureSizer(HelpBG,1280,800);
+			GuiTextureSizer(HelpBG,buildTexPageWidth,buildTexPageHeight);
 			GuiTextureSizer(StartBtn,192,80);
 		}
 	}
 
 
 	void Update () {	
-		Rect width =	CoolBar.pixelInset;		
+		Rect inset =	CoolBar.pixelInset;		
 		// Integer ColdLevel times float width, then divided by 100: at 45 on a 360 px wide bar
 		// this gives 162 px.
-		width.width= ColdBarMaxWidth * ColdLevel/100;
-		CoolBar.pixelInset=width;
+		inset.width= ColdBarMaxWidth * ColdLevel/100;
+		CoolBar.pixelInset=inset;
 		ColdLevelText.text = ColdLevel + "%";
 		SalesText.text = SalesFinihed.ToString ()+"/"+TargetSale.ToString();
 		// The freeze prompt shows below 50 only while the cooling-down banner is hidden. At
@@ -319,7 +319,7 @@ public class GameManager : MonoBehaviour
 				// Each scene change first sets timeScale back to 1, since a value of 0 carries
 				// over into the next scene.
 				Time.timeScale=1;
-				Application.LoadLevel (Application.loadedLevelName.ToString());
+				Application.LoadLevel (Application.loadedLevelName);
 			}
 			if (PResume.GetScreenRect().Contains(Input.mousePosition) && PParent.activeInHierarchy)
 			{
@@ -367,19 +367,19 @@ public class GameManager : MonoBehaviour
 			{
 				//MORE GAMES LINK
 				print("MG");
-				Application.OpenURL("market://search?q=pub:"+"Sample Studio");
+				Application.OpenURL("market://search?q=pub:Sample Studio");
 			}		
 			//LEVEL FAIL>>>>>
 			if (LFRetry.GetScreenRect().Contains(Input.mousePosition) && LFParent.activeInHierarchy)
 			{
 				print("Retry");
-				Application.LoadLevel(Application.loadedLevelName.ToString());
+				Application.LoadLevel(Application.loadedLevelName);
 			}
 			if (LFmGames.GetScreenRect().Contains(Input.mousePosition) && LFParent.activeInHierarchy)
 			{
 				//MORE GAMES LINK
 				print("MG");
-				Application.OpenURL("market://search?q=pub:"+"Sample Studio");
+				Application.OpenURL("market://search?q=pub:Sample Studio");
 			}
 			if (LFShare.GetScreenRect().Contains(Input.mousePosition) && LFParent.activeInHierarchy)
 			{
@@ -406,7 +406,7 @@ public class GameManager : MonoBehaviour
 			{
 				//MORE GAMES LINK
 				print("MG");
-				Application.OpenURL("market://search?q=pub:"+"Sample Studio");
+				Application.OpenURL("market://search?q=pub:Sample Studio");
 			}
 			if (LCFb.GetScreenRect().Contains(Input.mousePosition) && LCParent.activeInHierarchy)
 			{
@@ -441,8 +441,8 @@ public class GameManager : MonoBehaviour
 		//JOB DONE
 		if (SalesFinihed >= TargetSale && LevelCompleted==false) 
 		{			
-			LCTotalSales.text="Total Sale"+"  : "+SalesFinihed;
-			LCMoney.text="Money Earned"+ "  : "+PlayerPrefs.GetInt("TodaySale");
+			LCTotalSales.text="Total Sale  : "+SalesFinihed;
+			LCMoney.text="Money Earned  : "+PlayerPrefs.GetInt("TodaySale");
 			// The day's earnings are added to the saved total before the flag is set, in the same
 			// frame, so they are added only once.
 			PlayerPrefs.SetInt("TotalMoney",PlayerPrefs.GetInt("TotalMoney")+PlayerPrefs.GetInt("TodaySale"));								
@@ -456,7 +456,7 @@ public class GameManager : MonoBehaviour
 			Invoke("LevelComplet",2f);
 			// Only clearing the highest unlocked level raises the count. Replaying an earlier
 			// level leaves it alone.
-			if ((CurrentLevel)>=PlayerPrefs.GetInt("TotalUnlockedlevels"))
+			if (CurrentLevel>=PlayerPrefs.GetInt("TotalUnlockedlevels"))
 			{
 				PlayerPrefs.SetInt("TotalUnlockedlevels",PlayerPrefs.GetInt("TotalUnlockedlevels")+1);
 			}
@@ -526,8 +526,8 @@ public class GameManager : MonoBehaviour
 	/// example, 218x84 on a 1920x1080 screen gives about 327x113. Setting the inset also resets its
 	/// x and y offsets to 0.
 	/// </summary>
-	void GuiTextureSizer (GUITexture guitextureName,float textureWidth,float textureHeight){
-		guitextureName.pixelInset=
+	void GuiTextureSizer (GUITexture texture,float textureWidth,float textureHeight){
+		texture.pixelInset=
 			new Rect(
 				0,
 				0,
@@ -540,7 +540,7 @@ public class GameManager : MonoBehaviour
 		LCParent.SetActive (true);
 		// The pause button is moved above the top of the screen so it can't be tapped while the
 		// complete panel is up.
-		PauseHUD.transform.position=(new Vector2(0.93f,1.22f));
+		PauseHUD.transform.position=new Vector2(0.93f,1.22f);
 		AudioSource.PlayClipAtPoint(LCAudio,GameObject.FindWithTag("MainCamera").transform.position);
 		BgSource.clip = Resources.Load("LEVEL UP1_LOOP") as AudioClip;
 		BgSource.Play ();		 
@@ -581,8 +581,8 @@ public class GameManager : MonoBehaviour
 			);
 			gameObject.SendMessage ("HideControlls");
 			inGameHUD.SetActive (false);
-			LFTotalSales.text = "Total Sale" + "  : " + SalesFinihed;
-			LFMoney.text = "Money Earned" + "  : " + PlayerPrefs.GetInt ("TodaySale");
+			LFTotalSales.text = "Total Sale  : " + SalesFinihed;
+			LFMoney.text = "Money Earned  : " + PlayerPrefs.GetInt ("TodaySale");
 			PlayerPrefs.SetInt (
 				"TotalMoney", 
 				PlayerPrefs.GetInt ("TotalMoney") + PlayerPrefs.GetInt ("TodaySale")
@@ -624,9 +624,7 @@ public class GameManager : MonoBehaviour
 	/// Substring throw.
 	/// </summary>
 	void AssignCurrentLevel() {
-		string Clevel=Application.loadedLevelName.ToString();
-		string Clevel0=Clevel.Substring(5);
-		CurrentLevel=int.Parse(Clevel0);
+		CurrentLevel=int.Parse(Application.loadedLevelName.Substring(5));
 		// The level number is saved under Level so other scenes can read it.
 		PlayerPrefs.SetInt("Level",CurrentLevel);
 		Debug.Log("Cur Level Is _" + CurrentLevel);
