@@ -299,7 +299,7 @@ public class NewGameMangerScript : MonoBehaviour {
 		
 		iTween.MoveTo(hand_bottom_left.gameObject, iTween.Hash("y", 0.35f, "time",.5f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
 		
-		helpText.text = "Turn" + "\n " + "LeftTurn" + "&" + "&" + "RightTurn";
+		helpText.text = "Turn\n LeftTurn&&RightTurn";
 		Invoke("help_5",4f);
 	}
 	
@@ -312,7 +312,7 @@ public class NewGameMangerScript : MonoBehaviour {
 		
 		iTween.MoveTo(hand_bottom_right.gameObject, iTween.Hash("y", 0.35f, "time",.45f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
 		
-		helpText.text = "Turn" + "\n " + "Forward" + "&" + "&" + "BackWard";
+		helpText.text = "Turn\n Forward&&BackWard";
 		Invoke("showtask",5f);
 	}
 
@@ -324,7 +324,7 @@ public class NewGameMangerScript : MonoBehaviour {
 		Rect CoolBarrect =  CoolBar.pixelInset;
 		// The bar width is proportional to the meter. Example: full width 300 px at ColdLevel 37
 		// gives 300*37/100 = 111 px.
-		CoolBarrect.width = (ColdBarMaxWidth)*(ColdLevel)/100f; 
+		CoolBarrect.width = ColdBarMaxWidth*ColdLevel/100f; 
 		CoolBar.pixelInset = CoolBarrect;
 		ColdLevelText.text = ColdLevel + "%";
 		SalesText.text = SalesFinihed.ToString() + "/" + TargetSale.ToString();
@@ -429,15 +429,15 @@ public class NewGameMangerScript : MonoBehaviour {
 	
 		if(AlertText.enabled)
 		{
-			Color _color = AlertText.color;
-			_color.a= alpha;
-			AlertText.color = _color;
+			Color alertColor = AlertText.color;
+			alertColor.a= alpha;
+			AlertText.color = alertColor;
 	
 			if(!increment){
-				alpha -= 0.5f * (Time.deltaTime);
+				alpha -= 0.5f * Time.deltaTime;
 			}
 			else{
-				alpha += 0.5f * (Time.deltaTime);
+				alpha += 0.5f * Time.deltaTime;
 			}
 			
 			if(alpha > 0.8)
@@ -449,15 +449,15 @@ public class NewGameMangerScript : MonoBehaviour {
 		
 		if(FreezNow.enabled)
 		{
-			Color _colour = FreezNow.color;
-			_colour.a = alpha;
-			FreezNow.color = _colour;
+			Color alertColor = FreezNow.color;
+			alertColor.a = alpha;
+			FreezNow.color = alertColor;
 	
 			if(!increment){
-				alpha -= 0.5f * (Time.deltaTime);
+				alpha -= 0.5f * Time.deltaTime;
 			}
 			else{
-				alpha += 0.5f * (Time.deltaTime);
+				alpha += 0.5f * Time.deltaTime;
 			}
 			
 			if(alpha > 1)
@@ -469,15 +469,15 @@ public class NewGameMangerScript : MonoBehaviour {
 		
 		if(CoolingDown.enabled)
 		{
-			Color _colours = CoolingDown.color;
-			_colours.a = alpha;
-			CoolingDown.color = _colours;
+			Color alertColor = CoolingDown.color;
+			alertColor.a = alpha;
+			CoolingDown.color = alertColor;
 	
 			if(!increment){
-				alpha -= 0.5f * (Time.deltaTime);
+				alpha -= 0.5f * Time.deltaTime;
 			}
 			else{
-				alpha += 0.5f * (Time.deltaTime);
+				alpha += 0.5f * Time.deltaTime;
 			}
 			
 			if(alpha > 1)
@@ -571,7 +571,6 @@ public class NewGameMangerScript : MonoBehaviour {
 		if(LCContinueBtn.GetScreenRect().Contains(Input.mousePosition)  && LCParent.activeInHierarchy){
 		
 			Time.timeScale = 1;	
-		    int newLevel = CurrentLevel+1;
 			Application.LoadLevel("VehicleSel");
 		}
 		
@@ -694,9 +693,7 @@ public class NewGameMangerScript : MonoBehaviour {
 	void AssignCurrentLevel(){
 	
 		
-		string v = Application.loadedLevelName;
-		string r = v.Substring(5);
-		CurrentLevel = int.Parse(r);
+		CurrentLevel = int.Parse(Application.loadedLevelName.Substring(5));
 		PlayerPrefs.SetInt("Level",CurrentLevel);
 		
 		Debug.Log("Cur Level Is _" + CurrentLevel);
@@ -783,9 +780,6 @@ public class NewGameMangerScript : MonoBehaviour {
 	/// 0.
 	/// </summary>
 	void LC_Marks(){
-		
-		// _Time is not read; every branch reads TimeManager.guiTime directly.
-		float _Time = TimeManager.guiTime;
 		
 		switch(PlayerPrefs.GetInt("Level"))
 		{
