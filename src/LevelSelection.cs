@@ -62,7 +62,7 @@ public class LevelSelection : MonoBehaviour
 				{
 				// Color takes components in the 0..1 range, so 81 and 128 clamp to full brightness
 				// when drawn.
-				Level[i].color = new Color((float)81,(float)81,(float)81,128); 
+				Level[i].color = new Color(81,81,81,128); 
 				}
 			else
 				{

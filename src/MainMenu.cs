@@ -82,19 +82,18 @@ public class MainMenu : MonoBehaviour
     {
          if(WhiteBG.color.a > 0 && WhiteBG.gameObject.activeInHierarchy)
             {
-                Color px = WhiteBG.color ;
+                Color fadeColor = WhiteBG.color ;
 				if(FadeTime <= 0)	
 					{
-					px.a = 0 ; 
+					fadeColor.a = 0 ; 
 					}
 				else
 					{
 					// Alpha falls linearly from 1 to 0 over FadeMax seconds. Example: 1 s left of
 					// 2 gives 0.5.
-					float newAlpha = Mathf.InverseLerp(0,1,FadeTime/FadeMax);
-						px.a = newAlpha ;
+					fadeColor.a = Mathf.InverseLerp(0,1,FadeTime/FadeMax);
 					}
-                WhiteBG.color = px ;
+                WhiteBG.color = fadeColor ;
 				FadeTime -=Time.deltaTime ; 
             }
 	

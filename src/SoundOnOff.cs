@@ -22,7 +22,7 @@ public class SoundOnOff : MonoBehaviour {
 
  void  Update (){
   // A tap toggles the sound once, on the press frame.
-  if(GetComponent("GUITexture").guiTexture.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0)){
+  if(guiTexture.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0)){
    Debug.Log("SoundClicked");
     SwitchSound();
     
@@ -42,18 +42,18 @@ public class SoundOnOff : MonoBehaviour {
   if(PlayerPrefs.GetString("Sound")!="On")
   {
    AudioListener.volume = 0;
-   GetComponent<GUITexture>().guiTexture.texture = OffTexture ;
+   guiTexture.texture = OffTexture ;
   }
   else
   {
    AudioListener.volume = 1 ;
-   GetComponent<GUITexture>().guiTexture.texture = onTexture;
+   guiTexture.texture = onTexture;
   }
  }
  void  SwitchSound(){
   if(PlayerPrefs.GetString("Sound")!="On")
   {
-   GetComponent<GUITexture>().guiTexture.texture = onTexture;
+   guiTexture.texture = onTexture;
    Debug.Log("On");
    PlayerPrefs.SetString("Sound","On");
    AudioListener.volume = 1 ;
@@ -61,7 +61,7 @@ public class SoundOnOff : MonoBehaviour {
   else
   {
    AudioListener.volume = 0 ;
-   GetComponent<GUITexture>().guiTexture.texture = OffTexture ;
+   guiTexture.texture = OffTexture ;
    PlayerPrefs.SetString("Sound","Off");
    Debug.Log("Off");
     
