@@ -57,7 +57,7 @@ public class JStore : MonoBehaviour {
 
 		if (Input.GetMouseButtonDown(0)) 
 		{ 
-			MovingControls((Vector2)Input.mousePosition);
+			StoreBtns(Input.mousePosition);
 			
 			
 		}
@@ -66,7 +66,7 @@ public class JStore : MonoBehaviour {
 	}
 	
 	
-	void MovingControls(Vector2 position)
+	void StoreBtns(Vector2 position)
 	{	
 				if (btn1.GetScreenRect().Contains(position))
 		{
